@@ -174,6 +174,7 @@ namespace H0710FMT
                 DataRow curRow = ModH0710FMT_Main.gdtbMain.Rows[mintI];
                 Fields["TENPO"].Value = curRow["TENPO"];
                 Fields["SUB_KEY"].Value = (string)Microsoft.VisualBasic.Strings.Format(curRow["SUB"], "#######0");
+                mintTana = Conversions.ToInteger(curRow["SUB"]);
                 Fields["TENPOCD"].Value = (string)Microsoft.VisualBasic.Strings.Format(curRow["TENPO"], "####0");
                 Fields["TENPONM"].Value = ModH0710FMT_Main.FncTenpo_Nm_Get(Conversions.ToInteger(curRow["TENPO"]));
                 Fields["JAN"].Value = (string)Microsoft.VisualBasic.Strings.Format(curRow["SYOHN"], "############0");
