@@ -36,6 +36,7 @@ namespace GrapeCity.ActiveReports
         {
             mHeaders = Sections.OfType<GroupHeader>().ToList();
             List<GroupFooter> footers = Sections.OfType<GroupFooter>().Reverse().ToList();
+            Detail detail = Sections.OfType<Detail>().Single();
             List<TextBox> sums = Sections.SelectMany(s => s.Controls).OfType<TextBox>().Where(t => t.SummaryType == SummaryType.SubTotal).ToList();
             foreach (Section s in Sections) s.Report = this;
             DataInitialize?.Invoke(this, EventArgs.Empty);
@@ -64,7 +65,7 @@ namespace GrapeCity.ActiveReports
                     decimal.TryParse(Convert.ToString(Fields[t.DataField].Value), NumberStyles.Number, CultureInfo.CurrentCulture, out decimal d);
                     t.Sum += d;
                 }
-                Print(Sections.OfType<Detail>().Single());
+                Print(detail);
                 first = false;
             }
             for (int k = mHeaders.Count - 1; k >= 0 && !first; k--) Print(footers[k]);

@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using Npgsql;
@@ -112,9 +113,12 @@ namespace H0710FMT.Tests
         }
 
         [Fact]
-        public void FetchData_ProductAttributesBySource_AndDifferences()
+        public void FetchData_ProductAttributesBySource_DifferencesAndProgress()
         {
+            StringWriter progress = new StringWriter();
+            Console.SetError(progress);
             string[] lines = Run();
+            Assert.EndsWith("step 6: 6/6" + Environment.NewLine, progress.ToString());
             Assert.Contains("| りんごジュース | H-011 | 赤 | M | 1 |", Row(lines, "4901000000011"));
             Assert.Contains("| ボールペン | M-028 | 青 | L | 2 |", Row(lines, "4901000000028"));
             Assert.Contains("| 洗剤 |  |  |  |  | 20 |", Row(lines, "4901000000042"));
