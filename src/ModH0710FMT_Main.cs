@@ -57,7 +57,7 @@ namespace H0710FMT
             gobjCommDB.subDB_Open(fncIni("ConnectionString"));
             gobjSyohn = new clsSYOHN.mclsSYOHN();
             gcntFP = new cntFP();
-            gobjCommDB.mintPrintSEQ_999 = Conversions.ToInteger(gobjCommDB.fncTable_Get("SELECT nextval('PRINT_SEQ')").Rows[0][0]);
+            gobjCommDB.mintPrintSEQ_999 = Conversions.ToInteger(gobjCommDB.fncValue_Get("SELECT nextval('PRINT_SEQ')"));
             // SUB is the subtotal key of the chosen unit; the order makes the report's store and
             // subtotal groups break where they should.
             gdtbMain = gobjCommDB.fncTable_Get("SELECT TENPO, CASE $3 WHEN 2 THEN BUMON WHEN 3 THEN MAKER ELSE TANA END AS SUB, SYOHN, SYOHN_NM, BUMON, MAKER, ITAK, UKIN, DKIN,"
@@ -134,12 +134,12 @@ namespace H0710FMT
         // The look-ups below return empty (or 0) when nothing is found.
         public static string FncTenpo_Nm_Get(int intTenpo)
         {
-            return Convert.ToString(gobjCommDB.fncTable_Get("SELECT COALESCE(MAX(TENPO_NM), '') FROM M_TENPO WHERE TENPO = $1", intTenpo).Rows[0][0]);
+            return Convert.ToString(gobjCommDB.fncValue_Get("SELECT COALESCE(MAX(TENPO_NM), '') FROM M_TENPO WHERE TENPO = $1", intTenpo));
         }
 
         public static long FncEOSCD_Get(int intTenpo, long lngSyohn)
         {
-            return Convert.ToInt64(gobjCommDB.fncTable_Get("SELECT COALESCE(MAX(EOSCD), 0) FROM M_SYOHN WHERE KAISYA = $1 AND TENPO = $2 AND SYOHN = $3", gintIni会社, intTenpo, lngSyohn).Rows[0][0]);
+            return Convert.ToInt64(gobjCommDB.fncValue_Get("SELECT COALESCE(MAX(EOSCD), 0) FROM M_SYOHN WHERE KAISYA = $1 AND TENPO = $2 AND SYOHN = $3", gintIni会社, intTenpo, lngSyohn));
         }
 
         /// <summary>
@@ -147,17 +147,17 @@ namespace H0710FMT
         /// </summary>
         public static string FncSNAME_Get(int intKbn, int intNo)
         {
-            return Convert.ToString(gobjCommDB.fncTable_Get("SELECT COALESCE(MAX(SNAME), '') FROM M_SNAME WHERE SNAME_KBN = $1 AND SNAME_NO = $2", intKbn, intNo).Rows[0][0]);
+            return Convert.ToString(gobjCommDB.fncValue_Get("SELECT COALESCE(MAX(SNAME), '') FROM M_SNAME WHERE SNAME_KBN = $1 AND SNAME_NO = $2", intKbn, intNo));
         }
 
         public static string fncBUMON_Nm_Get(int intBumon)
         {
-            return Convert.ToString(gobjCommDB.fncTable_Get("SELECT COALESCE(MAX(BUMON_NM), '') FROM M_BUMON WHERE BUMON = $1", intBumon).Rows[0][0]);
+            return Convert.ToString(gobjCommDB.fncValue_Get("SELECT COALESCE(MAX(BUMON_NM), '') FROM M_BUMON WHERE BUMON = $1", intBumon));
         }
 
         public static string fncMAKER_Nm_Get(int intMaker)
         {
-            return Convert.ToString(gobjCommDB.fncTable_Get("SELECT COALESCE(MAX(MAKER_NM), '') FROM M_MAKER WHERE MAKER = $1", intMaker).Rows[0][0]);
+            return Convert.ToString(gobjCommDB.fncValue_Get("SELECT COALESCE(MAX(MAKER_NM), '') FROM M_MAKER WHERE MAKER = $1", intMaker));
         }
 	}
 }

@@ -36,5 +36,13 @@ namespace H0710FMT
             }
             return dtb;
         }
+
+        /// <summary>
+        /// The first value of a query's first row.
+        /// </summary>
+        public object fncValue_Get(string strSQL, params object[] objValues)
+        {
+            return fncTable_Get(strSQL, objValues).Rows[0][0];
+        }
 	}
 }
