@@ -113,7 +113,7 @@ namespace H0710FMT
 
             this.Sections.AddRange(new Section[] { this.PageHeader, this.GrpHTENPO, this.GrpHSUB, this.Detail, this.GrpFSUB, this.GrpFTENPO });
             this.DataInitialize += new EventHandler(this.RptH0710FMT_Out_DataInitialize);
-            this.FetchData += new EventHandler<FetchEventArgs>(this.RptH0710FMT_Out2_FetchData);
+            this.FetchData += new EventHandler<FetchEventArgs>(this.RptH0710FMT_Out_FetchData);
             this.Detail.Format += new EventHandler(this.Detail_Format);
             this.GrpHSUB.Format += new EventHandler(this.GrpHSUB_Format);
             this.GrpFSUB.Format += new EventHandler(this.GrpFSUB_Format);

@@ -153,7 +153,7 @@ namespace H0710FMT
             ModH0710FMT_Main.gcntFP.mcntFPintPbar[0] = mintDitailMax;
         }
 
-        private void RptH0710FMT_Out2_FetchData(object sender, FetchEventArgs eArgs)
+        private void RptH0710FMT_Out_FetchData(object sender, FetchEventArgs eArgs)
         {
             int intMaxColmn;
             int intFlg;
