@@ -146,8 +146,8 @@ namespace H0710FMT
             Fields["TITLE"].Value = ModH0710FMT_Main.gHeaderTitle;
             Fields["PGMID"].Value = ModH0710FMT_Main.gstrPGMID;
             Fields["VER"].Value = ModH0710FMT_Main.gstrVER;
-            Fields["SEQ"].Value = (string)Microsoft.VisualBasic.Strings.Format(ModH0710FMT_Main.gobjCommDB.mintPrintSEQ_999, "#######0");
-            Fields["DATE"].Value = (string)Microsoft.VisualBasic.Strings.Format(DateAndTime.Now, "印字日時 : yyyy年MM月dd日 HH:mm:ss");
+            Fields["SEQ"].Value = Strings.Format(ModH0710FMT_Main.gobjCommDB.mintPrintSEQ_999, "#######0");
+            Fields["DATE"].Value = Strings.Format(DateAndTime.Now, "印字日時 : yyyy年MM月dd日 HH:mm:ss");
             // The progress bar maximum is the detail row count; FetchData advances slot 1 toward
             // it.
             ModH0710FMT_Main.gcntFP.mcntFPintPbar[0] = mintDitailMax;
@@ -173,23 +173,23 @@ namespace H0710FMT
                 Fields["TENPONM"].Value = "";
                 DataRow curRow = ModH0710FMT_Main.gdtbMain.Rows[mintI];
                 Fields["TENPO"].Value = curRow["TENPO"];
-                Fields["SUB_KEY"].Value = (string)Microsoft.VisualBasic.Strings.Format(curRow["SUB"], "#######0");
+                Fields["SUB_KEY"].Value = Strings.Format(curRow["SUB"], "#######0");
                 mintTana = Conversions.ToInteger(curRow["SUB"]);
-                Fields["TENPOCD"].Value = (string)Microsoft.VisualBasic.Strings.Format(curRow["TENPO"], "####0");
+                Fields["TENPOCD"].Value = Strings.Format(curRow["TENPO"], "####0");
                 Fields["TENPONM"].Value = ModH0710FMT_Main.FncTenpo_Nm_Get(Conversions.ToInteger(curRow["TENPO"]));
-                Fields["JAN"].Value = (string)Microsoft.VisualBasic.Strings.Format(curRow["SYOHN"], "############0");
+                Fields["JAN"].Value = Strings.Format(curRow["SYOHN"], "############0");
                 // The EOS code is fetched only when its column is enabled; otherwise the field
                 // keeps whatever it last held and is hidden by the layout.
                 if ((ModH0710FMT_Main.gintEOSCD == 1))
                 {
-                    Fields["EOSCD"].Value = (string)Microsoft.VisualBasic.Strings.Format(ModH0710FMT_Main.FncEOSCD_Get(Conversions.ToInteger(curRow["TENPO"]), Conversions.ToLong(curRow["SYOHN"])), "#");
+                    Fields["EOSCD"].Value = Strings.Format(ModH0710FMT_Main.FncEOSCD_Get(Conversions.ToInteger(curRow["TENPO"]), Conversions.ToLong(curRow["SYOHN"])), "#");
                 }
                 Fields["SYOHNNM"].Value = curRow["SYOHN_NM"];
                 Fields["ITAK"].Value = curRow["ITAK"];
-                Fields["UKIN"].Value = (string)Microsoft.VisualBasic.Strings.Format(curRow["UKIN"], "###,##0");
-                Fields["DKIN"].Value = (string)Microsoft.VisualBasic.Strings.Format(curRow["DKIN"], "###,##0");
-                Fields["BUMON"].Value = (string)Microsoft.VisualBasic.Strings.Format(curRow["BUMON"], "###0");
-                Fields["MAKER"].Value = (string)Microsoft.VisualBasic.Strings.Format(curRow["MAKER"], "########0");
+                Fields["UKIN"].Value = Strings.Format(curRow["UKIN"], "###,##0");
+                Fields["DKIN"].Value = Strings.Format(curRow["DKIN"], "###,##0");
+                Fields["BUMON"].Value = Strings.Format(curRow["BUMON"], "###0");
+                Fields["MAKER"].Value = Strings.Format(curRow["MAKER"], "########0");
                 if ((ModH0710FMT_Main.gintIniSenmon == 1))
                 {
                     System.Data.DataRow curSyohnRow_H = null;
@@ -277,20 +277,20 @@ namespace H0710FMT
                         }
                     }
                 }
-                Fields["ZEN_TANA_KOSU"].Value = (string)Microsoft.VisualBasic.Strings.Format(curRow["ZEN_TANA_KOSU"], "####,##0");
-                Fields["SIIRE_KOSU"].Value = (string)Microsoft.VisualBasic.Strings.Format(curRow["SIIRE_KOSU"], "####,##0");
-                Fields["IDO_IDO_KOSU"].Value = (string)Microsoft.VisualBasic.Strings.Format(curRow["IDO_IDO_KOSU"], "####,##0");
-                Fields["IDO_FUR_KOSU"].Value = (string)Microsoft.VisualBasic.Strings.Format(curRow["IDO_FUR_KOSU"], "####,##0");
-                Fields["URI_KOSU"].Value = (string)Microsoft.VisualBasic.Strings.Format(curRow["URI_KOSU"], "####,##0");
-                Fields["TYO_KOSU"].Value = (string)Microsoft.VisualBasic.Strings.Format(curRow["TYO_KOSU"], "####,##0");
-                Fields["TANA_KOSU"].Value = (string)Microsoft.VisualBasic.Strings.Format(curRow["TANA_KOSU"], "####,##0");
+                Fields["ZEN_TANA_KOSU"].Value = Strings.Format(curRow["ZEN_TANA_KOSU"], "####,##0");
+                Fields["SIIRE_KOSU"].Value = Strings.Format(curRow["SIIRE_KOSU"], "####,##0");
+                Fields["IDO_IDO_KOSU"].Value = Strings.Format(curRow["IDO_IDO_KOSU"], "####,##0");
+                Fields["IDO_FUR_KOSU"].Value = Strings.Format(curRow["IDO_FUR_KOSU"], "####,##0");
+                Fields["URI_KOSU"].Value = Strings.Format(curRow["URI_KOSU"], "####,##0");
+                Fields["TYO_KOSU"].Value = Strings.Format(curRow["TYO_KOSU"], "####,##0");
+                Fields["TANA_KOSU"].Value = Strings.Format(curRow["TANA_KOSU"], "####,##0");
                 // The unit difference is computed here as counted minus book count rather than
                 // read from a SAI column, so a shortage prints negative and a surplus positive;
                 // e.g. counted 8, book 10 gives -2.
-                Fields["SAI_KOSU"].Value = (string)Microsoft.VisualBasic.Strings.Format((Conversions.ToDecimal(curRow["TANA_KOSU"])- Conversions.ToDecimal(curRow["TYO_KOSU"])), "####,##0");
+                Fields["SAI_KOSU"].Value = Strings.Format((Conversions.ToDecimal(curRow["TANA_KOSU"])- Conversions.ToDecimal(curRow["TYO_KOSU"])), "####,##0");
                 // The cost difference follows the same sign rule using the TANA_DKEI and TYO_DKEI
                 // cost totals, e.g. 4,800 counted minus 6,000 book prints -1,200.
-                Fields["SAI_DKEI"].Value = (string)Microsoft.VisualBasic.Strings.Format((Conversions.ToDecimal(curRow["TANA_DKEI"])- Conversions.ToDecimal(curRow["TYO_DKEI"])), "####,##0");
+                Fields["SAI_DKEI"].Value = Strings.Format((Conversions.ToDecimal(curRow["TANA_DKEI"])- Conversions.ToDecimal(curRow["TYO_DKEI"])), "####,##0");
                 // Advance only after every field of the current row is set, so the row index and
                 // the progress counter below stay in step with rows actually handed to the report.
                 mintI = (mintI + 1);
@@ -339,7 +339,7 @@ namespace H0710FMT
         }
         private void GrpHSUB_Format(object sender, EventArgs e)
         {
-            this.lblSUB_TOTAL_NUMBER.Text = (string)Microsoft.VisualBasic.Strings.Format(mintTana, "#######0");
+            this.lblSUB_TOTAL_NUMBER.Text = Strings.Format(mintTana, "#######0");
         }
         private void GrpFTENPO_Format(object sender, EventArgs e)
         {
