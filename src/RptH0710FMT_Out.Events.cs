@@ -155,10 +155,6 @@ namespace H0710FMT
 
         private void RptH0710FMT_Out_FetchData(object sender, FetchEventArgs eArgs)
         {
-            int intMaxColmn;
-            int intFlg;
-            intMaxColmn = ModH0710FMT_Main.gdtbMain.Columns.Count;
-            intFlg = 0;
             // mintI is the next row index into gdtbMain; once it passes mintDitailMax - 1 the
             // report is told there is no more data, so mintDitailMax must equal the number of rows
             // to print or rows are skipped or read past the end.
