@@ -139,7 +139,7 @@ namespace H0710FMT
             Fields.Add("EOSCD");
             // Counters are reset on each run so a reprinted report starts its page, line and
             // row-shading counts from zero.
-            i = 0;
+            mintSubRow = 0;
             mintPage = 0;
             mintGyo = 0;
             mbln1LinePrint = true;
@@ -317,7 +317,7 @@ namespace H0710FMT
             }
             // Rows alternate between WhiteSmoke and White; the counter is reset in each subtotal
             // footer so every group starts with a shaded row.
-            if (((i % 2) == 0))
+            if (((mintSubRow % 2) == 0))
             {
                 this.Detail.BackColor = Color.WhiteSmoke;
             }
@@ -325,13 +325,13 @@ namespace H0710FMT
             {
                 this.Detail.BackColor = Color.White;
             }
-            i = i + 1;
+            mintSubRow = mintSubRow + 1;
         }
 
         private void GrpFSUB_Format(object sender, EventArgs e)
         {
             this.GrpFSUB.BackColor = Color.Gainsboro;
-            i = 0;
+            mintSubRow = 0;
         }
         private void GrpHSUB_Format(object sender, EventArgs e)
         {

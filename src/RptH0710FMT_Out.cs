@@ -10,9 +10,9 @@ namespace H0710FMT
 	/// </summary>
 	public partial class RptH0710FMT_Out : SectionReport
 	{
-        // i counts the detail rows of the current subtotal group for the row shading; mintI is the
-        // next row of gdtbMain; mintTana is the key of the current subtotal group.
-        private int i;
+        // mintSubRow counts the detail rows of the current subtotal group for the row shading;
+        // mintI is the next row of gdtbMain; mintTana is the key of the current subtotal group.
+        private int mintSubRow;
         private int mintI;
         private int mintPage;
         private int mintGyo;
