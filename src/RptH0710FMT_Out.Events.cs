@@ -1,9 +1,5 @@
-using System.ComponentModel;
 using System.Drawing;
-using System.Runtime.CompilerServices;
 using GrapeCity.ActiveReports;
-using GrapeCity.ActiveReports.Document;
-using GrapeCity.ActiveReports.Extensibility;
 using GrapeCity.ActiveReports.SectionReportModel;
 using Microsoft.VisualBasic;
 using System;
