@@ -184,7 +184,7 @@ namespace H0710FMT
                 Fields["MAKER"].Value = Strings.Format(curRow["MAKER"], "########0");
                 if ((ModH0710FMT_Main.gintIniSenmon == 1))
                 {
-                    System.Data.DataRow curSyohnRow_H = null;
+                    DataRow curSyohnRow_H = null;
                     int intKey1;
                     long lngKey2;
                     intKey1 = Conversions.ToInteger(curRow["TENPO"]);
@@ -345,7 +345,7 @@ namespace H0710FMT
         /// </summary>
         private void sub検索条件設定処理()
         {
-            System.Data.DataTable dtbTitle = new System.Data.DataTable();
+            DataTable dtbTitle = new DataTable();
             DataTable tbltemp_Dtbtitle;
             string POSY_KEY;
             int intPage;
@@ -509,14 +509,14 @@ namespace H0710FMT
         /// Gives the criteria table its five columns with defaults, so rows added without every
         /// value still hold empty text or zero rather than DBNull.
         /// </summary>
-        private void subdtbTilet_New_Set(ref System.Data.DataTable dtbtitle)
+        private void subdtbTilet_New_Set(ref DataTable dtbtitle)
         {
             dtbtitle.Clear();
-            dtbtitle.Columns.Add("NAME", Type.GetType("System.String"));
-            dtbtitle.Columns.Add("POSY", Type.GetType("System.Int32"));
-            dtbtitle.Columns.Add("FROM", Type.GetType("System.String"));
-            dtbtitle.Columns.Add("To", Type.GetType("System.String"));
-            dtbtitle.Columns.Add("TOFLAG", Type.GetType("System.Int32"));
+            dtbtitle.Columns.Add("NAME", typeof(string));
+            dtbtitle.Columns.Add("POSY", typeof(int));
+            dtbtitle.Columns.Add("FROM", typeof(string));
+            dtbtitle.Columns.Add("To", typeof(string));
+            dtbtitle.Columns.Add("TOFLAG", typeof(int));
             dtbtitle.Columns["NAME"].DefaultValue = "";
             dtbtitle.Columns["POSY"].DefaultValue = 0;
             dtbtitle.Columns["FROM"].DefaultValue = "";
