@@ -350,7 +350,7 @@ namespace H0710FMT
             string POSY_KEY;
             int intPage;
             POSY_KEY = " POSY ";
-            subdtbTilet_New_Set(ref dtbTitle);
+            subdtbTitle_New_Set(ref dtbTitle);
             // -1 is passed in and Sub検索条件格納 may change it, and the value it returns is handed on
             // to Sub検索条件設定.
             intPage = -1;
@@ -509,7 +509,7 @@ namespace H0710FMT
         /// Gives the criteria table its five columns with defaults, so rows added without every
         /// value still hold empty text or zero rather than DBNull.
         /// </summary>
-        private void subdtbTilet_New_Set(ref DataTable dtbtitle)
+        private void subdtbTitle_New_Set(ref DataTable dtbtitle)
         {
             dtbtitle.Clear();
             dtbtitle.Columns.Add("NAME", typeof(string));
