@@ -146,15 +146,15 @@ namespace H0710FMT
             Fields["DATE"].Value = Strings.Format(DateAndTime.Now, "印字日時 : yyyy年MM月dd日 HH:mm:ss");
             // The progress bar maximum is the detail row count; FetchData advances slot 1 toward
             // it.
-            ModH0710FMT_Main.gcntFP.mcntFPintPbar[0] = mintDitailMax;
+            ModH0710FMT_Main.gcntFP.mcntFPintPbar[0] = mintDetailMax;
         }
 
         private void RptH0710FMT_Out_FetchData(object sender, FetchEventArgs eArgs)
         {
-            // mintI is the next row index into gdtbMain; once it passes mintDitailMax - 1 the
-            // report is told there is no more data, so mintDitailMax must equal the number of rows
+            // mintI is the next row index into gdtbMain; once it passes mintDetailMax - 1 the
+            // report is told there is no more data, so mintDetailMax must equal the number of rows
             // to print or rows are skipped or read past the end.
-            if ((mintI > (mintDitailMax - 1)))
+            if ((mintI > (mintDetailMax - 1)))
             {
                 eArgs.EOF = true;
             }

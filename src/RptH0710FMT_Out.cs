@@ -18,7 +18,7 @@ namespace H0710FMT
         private int mintGyo;
         private bool mbln1LinePrint;
         private int mintTana;
-        private int mintDitailMax;
+        private int mintDetailMax;
 
         /// <summary>
         /// Create the report once gdtbMain is read: its row count is the number of rows to print.
@@ -26,7 +26,7 @@ namespace H0710FMT
         public RptH0710FMT_Out()
         {
             InitializeComponent();
-            mintDitailMax = ModH0710FMT_Main.gdtbMain.Rows.Count;
+            mintDetailMax = ModH0710FMT_Main.gdtbMain.Rows.Count;
         }
 
         /// <summary>
